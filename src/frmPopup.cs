@@ -283,11 +283,11 @@ namespace TimerSetup
             if (sender == txtFriday) pb = picFriday;
             if (sender == txtSaturday) pb = picSaturday;
             if (sender == txtSunday) pb = picSunday;
-            if (sender == txtWeekdays) SetWeekdays();
             
             if (e.KeyChar == ' ')
             {
                 if (pb != null) this.TogglePictureBox(pb);
+                if (sender == txtWeekdays) SetWeekdays();
             }
         }
 
