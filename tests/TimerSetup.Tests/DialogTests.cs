@@ -45,7 +45,8 @@ namespace TimerSetup.Tests
 		{
 			var picture = Get<PictureBox>(form, "pic" + name);
 			bool on = picture.Tag.ToString() == "1";
-			Assert.Equal(on, ((Bitmap)picture.Image).GetPixel(16, 16).G > ((Bitmap)picture.Image).GetPixel(16, 16).R);
+			Color centre = ((Bitmap)picture.Image).GetPixel(16, 16);
+			Assert.Equal(on, centre.G > centre.R);
 			return on;
 		}
 
