@@ -372,11 +372,11 @@ namespace TimerSetup
 					}
 				}
 
-				// Padding entries keep Index 0, unlike the numbered empty events from
-				// GetEmptyTimerEvents.
+				// Padding entries carry on the numbering, like the empty events from
+				// GetEmptyTimerEvents, so GlobalValidate tells them apart.
 				while (ret.Count() < NumberofEvents)
 				{
-					ret.Add(new TimerEvent());
+					ret.Add(new TimerEvent() { Index = ret.Count() + 1 });
 				}
 			}
 			catch (Exception)

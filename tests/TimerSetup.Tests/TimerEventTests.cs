@@ -43,8 +43,13 @@ namespace TimerSetup.Tests
 			Assert.Equal(1, bell.Output.Number);
 			Assert.True(bell.Weekdays);
 			Assert.True(events[1].Saturday && events[1].Sunday && !events[1].Friday);
-			Assert.Equal(new[] { 1, 2, 0 }, new[] { bell.Index, events[1].Index, events[2].Index });
+			Assert.Equal(new[] { 1, 2, 3, 50 }, new[] { bell.Index, events[1].Index, events[2].Index, events[49].Index });
 			Assert.False(events[2].Active() || events[2].Enabled);
+
+			// Two padding slots, once filled in, are still checked against each other.
+			events[2] = Event(events[2].Index, 100, 200, 1);
+			events[3] = Event(events[3].Index, 150, 250, 1);
+			Assert.False(events[3].GlobalValidate(events));
 		}
 
 		[Fact]
