@@ -227,7 +227,6 @@ namespace TimerSetup
 		/// <returns></returns>
 		public bool GlobalValidate(List<TimerEvent> timerEvents)
 		{
-			bool ok = true;
 			if (!Enabled)
 			{
 				return true;
@@ -282,7 +281,7 @@ namespace TimerSetup
 				}
 			}
 
-			return ok;
+			return true;
 		}
 
 		/// <summary>
@@ -507,8 +506,7 @@ namespace TimerSetup
 		/// <returns></returns>
 		private static string CreateFileLine(TimerEvent timerEvent)
 		{
-			string ret = null;
-            StringBuilder builder = new System.Text.StringBuilder();
+            StringBuilder builder = new StringBuilder();
             // Commas are removed from the description because they would shift every following
             // field on reload.
             builder.Append(string.IsNullOrEmpty(timerEvent.Description) ? "" : timerEvent.Description.Replace(",", string.Empty));
@@ -544,8 +542,7 @@ namespace TimerSetup
             // The function number is written with two digits, e.g. 3 becomes "03", which int.Parse
             // reads back as 3.
             builder.Append(timerEvent.Output.Number.ToString("D2"));
-            ret = builder.ToString();
-			return ret;
+			return builder.ToString();
 		}
 
 		/// <summary>
